@@ -1,0 +1,6 @@
+using System;
+
+internal struct Defines
+{
+  public const String ModuleName = "DMMS";
+}
