@@ -24,10 +24,16 @@ public class ModuleTests
     EngineInformationService engine = EngineInformationInterfaceConnector.Service;
     Module module = new Module();
     module.Start();
-    LicenseConfiguration.LicensedSpeedDuplexPpm = 120;
-    engine.Configure();
-    Assert.Equal(new[] { 1600 }, engine.GetInformationItemValue("/printer/engineProductivity"));
-    engine.Unconfigure();
-    module.Stop();
+    try
+    {
+      LicenseConfiguration.LicensedSpeedDuplexPpm = 120;
+      engine.Configure();
+      Assert.Equal(new[] { 1600 }, engine.GetInformationItemValue("/printer/engineProductivity"));
+      engine.Unconfigure();
+    }
+    finally
+    {
+      module.Stop();
+    }
   }
 }
